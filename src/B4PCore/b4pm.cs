@@ -786,7 +786,7 @@ namespace Dbasic
 			__carddeck_checkroyal();
 			__carddeck_checkstrait();
 			__carddeck_checkstraitflush();
-			if (LCompareEqual(var__carddeck_flush.ToString().ToLower(),"false") && LCompareEqual(var__carddeck_pair.ToString().ToLower(),"false") && LCompareEqual(var__carddeck_threeofkind.ToString().ToLower(),"false") && LCompareEqual(var__carddeck_fourofkind.ToString().ToLower(),"false") && LCompareEqual(var__carddeck_pair2.ToString().ToLower(),"false") && LCompareEqual(var__carddeck_royal.ToString().ToLower(),"false") && LCompareEqual(var__carddeck_strait.ToString().ToLower(),"false") && LCompareEqual(var__carddeck_straitflush.ToString().ToLower(),"false")) {
+			if (LCompareEqual(var__carddeck_flush.ToString().ToLower(),"false") && LCompareEqual(var__carddeck_pair.ToString().ToLower(),"false") && LCompareEqual(var__carddeck_threeofkind.ToString().ToLower(),"false") && LCompareEqual(var__carddeck_fourofkind.ToString().ToLower(),"false") && LCompareEqual(var__carddeck_pair2.ToString().ToLower(),"false") && LCompareEqual(var__carddeck_royal.ToString().ToLower(),"false") && LCompareEqual(var__carddeck_strait.ToString().ToLower(),"false") && LCompareEqual(var__carddeck_straitflush.ToString().ToLower(),"false") && LCompareEqual(var__carddeck_fullhouse.ToString().ToLower(),"false")) {
 			__main_noscore();
 			return "";
 			};
@@ -1217,9 +1217,9 @@ namespace Dbasic
 			this.tdRunning = System.Threading.Thread.CurrentThread;
 			b4pdir = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
 			cPPC="true";
-			if (b4pdir.StartsWith(@"file:\"))
+			if (b4pdir.StartsWith(@"file:\") || b4pdir.StartsWith("file:/"))
 			{
-				b4pdir = b4pdir.Remove(0, 6);
+				b4pdir = b4pdir.Remove(0, b4pdir.StartsWith("file:/") ? 5 : 6);
 				if (System.Environment.OSVersion.Platform != System.PlatformID.WinCE)
 					cPPC="false";
 			}
