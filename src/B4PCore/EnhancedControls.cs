@@ -160,10 +160,10 @@ namespace Dbasic.EnhancedControls
 			set { Multiline = value; }
 		}
 		
-		protected override void OnKeyPress(KeyPressEventArgs e)
+		protected override void OnKeyDown(KeyEventArgs e)
 		{
-			e.Handled = handled;
-			base.OnKeyPress(e);
+			e.SuppressKeyPress = handled;
+			base.OnKeyDown(e);
 		}
 		
 		public void AddEvents()
