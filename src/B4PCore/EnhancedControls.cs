@@ -31,8 +31,8 @@ namespace Dbasic.EnhancedControls
 				return;
 			foreach (EventInfo ei in sender.GetType().GetEvents())
 			{
-				string subName = (name + "_" + ei.Name).ToLower(b4p.cul);
-				if (b4p.htSubs.Contains(subName))
+				string subName = EventSub(name, ei.Name);
+				if (subName != null)
 				{
 					((b4p.del0)b4p.htSubs[subName])();
 					return;
@@ -63,9 +63,17 @@ namespace Dbasic.EnhancedControls
 		{
 			foreach (EventInfo ei in control.GetType().GetEvents())
 			{
-				if (b4p.htSubs.Contains((name + "_" + ei.Name).ToLower(b4p.cul)))
-					AddRunTimeEvent(control, name, ei.Name, name + "_" + ei.Name);
+				string subName = EventSub(name, ei.Name);
+				if (subName != null)
+					AddRunTimeEvent(control, name, ei.Name, subName);
 			}
+		}
+		
+		// The program's sub for an event of the object of this name (name_event, in lower case), or null.
+		private string EventSub(string name, string eventName)
+		{
+			string subName = (name + "_" + eventName).ToLower(b4p.cul);
+			return b4p.htSubs.Contains(subName) ? subName : null;
 		}
 	}
 	

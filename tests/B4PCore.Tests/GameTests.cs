@@ -126,6 +126,14 @@ namespace B4PCore.Tests
 			}
 		}
 
+		// Plays the program's own fixed hand, four of a kind (setupflush).
+		static void PlayTheFixedHand(b4p game)
+		{
+			Hand(game);
+			((b4p.del0)game.htSubs["__carddeck_setupflush"])();
+			Click(game, "play");
+		}
+
 		[Fact]
 		public void WelcomeNoDealsFiveDifferentCardsWithTheScoreAtZero()
 		{
@@ -201,7 +209,7 @@ namespace B4PCore.Tests
 			string score = null;
 			Assert.True(Run(Answer("Welcome", "No"),
 				OnTable(game => Click(game, "redeal")),
-				OnTable(game => { Hand(game); ((b4p.del0)game.htSubs["__carddeck_setupflush"])(); Click(game, "play"); }),
+				OnTable(PlayTheFixedHand),
 				Answer("Play Again", "No", (game, dialog) => score = Part(game, "scoretext").Text)));
 			Assert.Equal("500", score);
 		}
@@ -214,7 +222,7 @@ namespace B4PCore.Tests
 			bool redeal = false;
 			Run(Answer("Welcome", "No"),
 				OnTable(game => Click(game, "redeal")),
-				OnTable(game => { Hand(game); ((b4p.del0)game.htSubs["__carddeck_setupflush"])(); Click(game, "play"); }),
+				OnTable(PlayTheFixedHand),
 				Answer("Play Again", "Yes"),
 				OnTable(game => { cards = Cards(game); score = Part(game, "scoretext").Text; redeal = Part(game, "redeal").Visible; }));
 			Assert.Equal(5, cards.Distinct().Count());
