@@ -24,6 +24,7 @@ namespace Dbasic.EnhancedControls
 		}
 		
 		// The handler of a library object's events: runs the sub of the object's name and of its event.
+		// It is not told which event fired, so it runs the sub of the first event that has one (HardKeys has one event).
 		public void MetapelEruim(object sender, EventArgs e)
 		{
 			string name = (string)htShemotAzamim[sender];

@@ -1001,6 +1001,11 @@ namespace Dbasic
 		}
 		;
 			__carddeck_strait.Sort(Other.GetComparar(2));
+			// with a King, the Ace also ranks high (10 to Ace); a royal flush scores as itself, not as a straight flush
+			if (LCompareEqual(__carddeck_strait[0].ToString(),"1") && LCompareEqual(__carddeck_strait[4].ToString(),"13") && LCompareEqual(var__carddeck_royal.ToString().ToLower(),"false")) {
+			__carddeck_strait.RemoveAt(0);
+			__carddeck_strait.Add( "14");
+			};
 			var__carddeck_b= "0";
 			var__carddeck_c = __carddeck_strait[0].ToString();
 			var__carddeck_a= "1";

@@ -240,6 +240,7 @@ namespace B4PCore.Tests
 				new object[] { 25, "5 Hearts", "5 Clubs", "9 Diamonds", "9 Spades", "King Hearts" },
 				new object[] { 40, "7 Hearts", "7 Clubs", "7 Diamonds", "2 Spades", "King Hearts" },
 				new object[] { 100, "7 Hearts", "8 Clubs", "9 Diamonds", "10 Spades", "Jack Hearts" },
+				new object[] { 100, "10 Hearts", "Jack Clubs", "Queen Diamonds", "King Spades", "Ace Hearts" },
 				new object[] { 150, "2 Hearts", "5 Hearts", "9 Hearts", "Jack Hearts", "King Hearts" },
 				new object[] { 300, "3 Hearts", "3 Clubs", "3 Diamonds", "8 Spades", "8 Hearts" },
 				new object[] { 450, "5 Clubs", "6 Clubs", "7 Clubs", "8 Clubs", "9 Clubs" },
