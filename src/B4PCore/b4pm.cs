@@ -860,7 +860,7 @@ namespace Dbasic
 		}
 		;
 			if (LCompareEqual(var__carddeck_c,"2")) {
-			if (var__carddeck_pair.ToString().ToLower().ToLower()== "true") {
+			if (var__carddeck_pair.ToString().ToLower()== "true") {
 			var__carddeck_pair2= bool.Parse("true");
 			if (this.var__main_test.ToLower()== "true") {MessageBox.Show("2 pairs", "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);}
 			} else {
@@ -882,7 +882,7 @@ namespace Dbasic
 		}
 		;
 			__carddeck_multi.Clear();
-			if (this.var__carddeck_threeofkind.ToString().ToLower().ToLower()== "true" && this.var__carddeck_pair.ToString().ToLower().ToLower()== "true") {
+			if (this.var__carddeck_threeofkind.ToString().ToLower()== "true" && this.var__carddeck_pair.ToString().ToLower()== "true") {
 			var__carddeck_fullhouse= bool.Parse("true");
 			var__carddeck_pair= bool.Parse("false");
 			var__carddeck_threeofkind= bool.Parse("false");
@@ -904,7 +904,7 @@ namespace Dbasic
 		string var__carddeck_d;
 			 try {
 			 if (this.var__main_test.ToLower()== "true") {MessageBox.Show("checkRoyal", "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);}
-			if ((this.var__carddeck_flush.ToString().ToLower().ToLower()== "true"==false).ToString().ToLower()== "true") return "";
+			if ((this.var__carddeck_flush.ToString().ToLower()== "true"==false).ToString().ToLower()== "true") return "";
 			var__carddeck_a= "0";
 			var__carddeck_b= "";
 			var__carddeck_c= "0";
@@ -1054,63 +1054,63 @@ namespace Dbasic
 		// __carddeck.addscore
 		private string __carddeck_addscore() {
 			 try {
-			if ((this.var__carddeck_pair2.ToString().ToLower().ToLower()== "true"==false).ToString().ToLower()== "true" && this.var__carddeck_pair.ToString().ToLower().ToLower()== "true") {
+			if ((this.var__carddeck_pair2.ToString().ToLower()== "true"==false).ToString().ToLower()== "true" && this.var__carddeck_pair.ToString().ToLower()== "true") {
 			var__main_score= (((var__main_score=="")?0:double.Parse(var__main_score)) + (10)).ToString();
 			__carddeck_playsound("1");
 			var__main_handwin= "a pair";
 			__main_scoreit("10");
 			return "";
 			};
-			if (this.var__carddeck_pair.ToString().ToLower().ToLower()== "true" && this.var__carddeck_pair2.ToString().ToLower().ToLower()== "true") {
+			if (this.var__carddeck_pair.ToString().ToLower()== "true" && this.var__carddeck_pair2.ToString().ToLower()== "true") {
 			var__main_score= (((var__main_score=="")?0:double.Parse(var__main_score)) + (25)).ToString();
 			__carddeck_playsound("1");
 			var__main_handwin= "two pair";
 			__main_scoreit("25");
 			return "";
 			};
-			if (this.var__carddeck_threeofkind.ToString().ToLower().ToLower()== "true") {
+			if (this.var__carddeck_threeofkind.ToString().ToLower()== "true") {
 			var__main_score= (((var__main_score=="")?0:double.Parse(var__main_score)) + (40)).ToString();
 			__carddeck_playsound("1");
 			var__main_handwin= "three of a kind";
 			__main_scoreit("40");
 			return "";
 			};
-			if (this.var__carddeck_strait.ToString().ToLower().ToLower()== "true") {
+			if (this.var__carddeck_strait.ToString().ToLower()== "true") {
 			var__main_score= (((var__main_score=="")?0:double.Parse(var__main_score)) + (100)).ToString();
 			__carddeck_playsound("2");
 			var__main_handwin= "a strait";
 			__main_scoreit("100");
 			return "";
 			};
-			if ((this.var__carddeck_royal.ToString().ToLower().ToLower()== "true"==false).ToString().ToLower()== "true" && this.var__carddeck_flush.ToString().ToLower().ToLower()== "true") {
+			if ((this.var__carddeck_royal.ToString().ToLower()== "true"==false).ToString().ToLower()== "true" && this.var__carddeck_flush.ToString().ToLower()== "true") {
 			var__main_score= (((var__main_score=="")?0:double.Parse(var__main_score)) + (150)).ToString();
 			__carddeck_playsound("2");
 			var__main_handwin= "a flush";
 			__main_scoreit("150");
 			return "";
 			};
-			if (this.var__carddeck_fullhouse.ToString().ToLower().ToLower()== "true") {
+			if (this.var__carddeck_fullhouse.ToString().ToLower()== "true") {
 			var__main_score= (((var__main_score=="")?0:double.Parse(var__main_score)) + (300)).ToString();
 			__carddeck_playsound("3");
 			var__main_handwin= "a full house";
 			__main_scoreit("300");
 			return "";
 			};
-			if (this.var__carddeck_straitflush.ToString().ToLower().ToLower()== "true") {
+			if (this.var__carddeck_straitflush.ToString().ToLower()== "true") {
 			var__main_score= (((var__main_score=="")?0:double.Parse(var__main_score)) + (450)).ToString();
 			__carddeck_playsound("3");
 			var__main_handwin= "a strait flush";
 			__main_scoreit("450");
 			return "";
 			};
-			if (this.var__carddeck_fourofkind.ToString().ToLower().ToLower()== "true") {
+			if (this.var__carddeck_fourofkind.ToString().ToLower()== "true") {
 			var__main_score= (((var__main_score=="")?0:double.Parse(var__main_score)) + (500)).ToString();
 			__carddeck_playsound("4");
 			var__main_handwin= "four of a kind";
 			__main_scoreit("500");
 			return "";
 			};
-			if (this.var__carddeck_royal.ToString().ToLower().ToLower()== "true") {
+			if (this.var__carddeck_royal.ToString().ToLower()== "true") {
 			var__main_score= (((var__main_score=="")?0:double.Parse(var__main_score)) + (1000)).ToString();
 			__carddeck_playsound("4");
 			var__main_handwin= "a royal flush";
@@ -1129,7 +1129,7 @@ namespace Dbasic
 		private string __carddeck_checkstraitflush() {
 			 try {
 			if (this.var__main_test.ToLower()== "true") {MessageBox.Show("checkStraitFlush", "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);}
-			if (this.var__carddeck_flush.ToString().ToLower().ToLower()== "true" && this.var__carddeck_strait.ToString().ToLower().ToLower()== "true") {
+			if (this.var__carddeck_flush.ToString().ToLower()== "true" && this.var__carddeck_strait.ToString().ToLower()== "true") {
 			var__carddeck_straitflush= bool.Parse("true");
 			var__carddeck_flush= bool.Parse("false");
 			var__carddeck_strait= bool.Parse("false");
