@@ -669,7 +669,7 @@ namespace Dbasic
 			 var__carddeck_a= "0";
 		int __for6 = (var__carddeck_a=="")?0:int.Parse(var__carddeck_a);
 		while (__for6 <= (4)) {
-		var__carddeck_c= rnd.Next(0, (int) ( this.__carddeck_card.Count)).ToString();
+		var__carddeck_c= rnd.Next(0, this.__carddeck_card.Count).ToString();
 		if (this.var__main_test.ToLower()== "true") {MessageBox.Show(this.__carddeck_card[(var__carddeck_c=="")?0:int.Parse(var__carddeck_c)] + " of " + this.__carddeck_suit[(var__carddeck_c=="")?0:int.Parse(var__carddeck_c)], "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);}
 		if (this.var__main_test.ToLower()== "true") {MessageBox.Show(var__carddeck_c, "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);}
 		((System.Collections.ArrayList)htControls["__main_hcard"]).Add( __carddeck_card[(var__carddeck_c=="")?0:int.Parse(var__carddeck_c)].ToString());
@@ -683,7 +683,7 @@ namespace Dbasic
 			var__carddeck_a= "0";
 		int __for7 = (var__carddeck_a=="")?0:int.Parse(var__carddeck_a);
 		while (__for7 <= (4)) {
-		this.Other.Sound(System.IO.Path.Combine(this.b4pdir, "deal.wav"));System.Threading.Thread.Sleep((int)(300));
+		this.Other.Sound(System.IO.Path.Combine(this.b4pdir, "deal.wav"));System.Threading.Thread.Sleep(300);
 		__for7 = __for7 + 1;
 		var__carddeck_a=__for7.ToString();
 		}
@@ -743,7 +743,7 @@ namespace Dbasic
 		if (LCompareEqual(__switch10 == null ? "" : __switch10, "0"))
 		{
 		__carddeck_cardreplace(var__carddeck_a);
-		this.Other.Sound(System.IO.Path.Combine(this.b4pdir, "deal.wav"));System.Threading.Thread.Sleep((int)(300));
+		this.Other.Sound(System.IO.Path.Combine(this.b4pdir, "deal.wav"));System.Threading.Thread.Sleep(300);
 		};
 		__for9 = __for9 + 1;
 		var__carddeck_a=__for9.ToString();
@@ -765,7 +765,7 @@ namespace Dbasic
 		private string __carddeck_cardreplace(string var__carddeck_a) {
 		string var__carddeck_b;
 			 try {
-			var__carddeck_b= rnd.Next(0, (int) ( this.__carddeck_card.Count)).ToString();
+			var__carddeck_b= rnd.Next(0, this.__carddeck_card.Count).ToString();
 			((System.Collections.ArrayList)htControls["__main_hcard"])[(var__carddeck_a=="")?0:int.Parse(var__carddeck_a)]= this.__carddeck_card[(var__carddeck_b=="")?0:int.Parse(var__carddeck_b)].ToString();
 			this.__carddeck_card.RemoveAt( int.Parse(var__carddeck_b));
 			((System.Collections.ArrayList)htControls["__main_hsuit"])[(var__carddeck_a=="")?0:int.Parse(var__carddeck_a)]= this.__carddeck_suit[(var__carddeck_b=="")?0:int.Parse(var__carddeck_b)].ToString();
