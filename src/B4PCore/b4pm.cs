@@ -245,8 +245,8 @@ namespace Dbasic
 		// __videopoker_redeal.Click
 		private string __videopoker_redeal_click() {
 			 try {
-			__videopoker_redeal.Visible= bool.Parse("false".ToLower());
-			__videopoker_play.Visible= bool.Parse("true".ToLower());
+			__videopoker_redeal.Visible= false;
+			__videopoker_play.Visible= true;
 			__carddeck_redraw();
 			__videopoker_play.Focus();
 			return "";
@@ -260,7 +260,7 @@ namespace Dbasic
 		// __videopoker_play.Click
 		private string __videopoker_play_click() {
 			 try {
-			__videopoker_play.Visible= bool.Parse("false".ToLower());
+			__videopoker_play.Visible= false;
 			__carddeck_play();
 			return "";
 			}
@@ -274,7 +274,7 @@ namespace Dbasic
 		private string __main_app_start() {
 		string var__main_a = "";
 			 try {
-			__videopoker_play.Visible= bool.Parse("false".ToLower());
+			__videopoker_play.Visible= false;
 			__videopoker_scoretext.Text= "0";
 			var__main_a= "0";
 		int __for0 = (var__main_a=="")?0:int.Parse(var__main_a);
@@ -429,10 +429,10 @@ namespace Dbasic
 			__main_directionsdisplay();
 			};
 			if (LCompareEqual(var__main_d,"2")) {
-			if (htControls[("__main_hk").ToLower()] != null) CEnhancedObject.htShemotAzamim.Remove(htControls[("__main_hk").ToLower()]);
+			if (htControls["__main_hk"] != null) CEnhancedObject.htShemotAzamim.Remove(htControls["__main_hk"]);
 			
-			__main_hk = new System.HardKeys((System.Windows.Forms.Form)CEnhancedObject.GetControlStringOrRef("main", "videopoker.carddisplay"), bool.Parse(true.ToString().ToLower()), bool.Parse(false.ToString().ToLower()), bool.Parse(true.ToString().ToLower()));
-			htControls[("__main_hk").ToLower()] = __main_hk;
+			__main_hk = new System.HardKeys((System.Windows.Forms.Form)CEnhancedObject.GetControlStringOrRef("main", "videopoker.carddisplay"), true, false, true);
+			htControls["__main_hk"] = __main_hk;
 			CEnhancedObject.htShemotAzamim[__main_hk] = "__main_hk";
 			
 			__main_hk.HardKeyPressed += new System.EventHandler(CEnhancedObject.MetapelEruim);
@@ -466,12 +466,12 @@ namespace Dbasic
 		private string __main_launchform() {
 			 try {
 			__videopoker_carddisplay.show();
-			__videopoker_carddisplay.Enabled= bool.Parse("true".ToLower());
-			__videopoker_card1.Enabled= bool.Parse("true".ToLower());
-			__videopoker_card2.Enabled= bool.Parse("true".ToLower());
-			__videopoker_card3.Enabled= bool.Parse("true".ToLower());
-			__videopoker_card4.Enabled= bool.Parse("true".ToLower());
-			__videopoker_card5.Enabled= bool.Parse("true".ToLower());
+			__videopoker_carddisplay.Enabled= true;
+			__videopoker_card1.Enabled= true;
+			__videopoker_card2.Enabled= true;
+			__videopoker_card3.Enabled= true;
+			__videopoker_card4.Enabled= true;
+			__videopoker_card5.Enabled= true;
 			__videopoker_scoretext.handled = true;
 			__videopoker_card1.handled = true;
 			__videopoker_card2.handled = true;
@@ -490,7 +490,7 @@ namespace Dbasic
 		// __main.startgame
 		private string __main_startgame() {
 			 try {
-			__videopoker_redeal.Visible= bool.Parse("true".ToLower());
+			__videopoker_redeal.Visible= true;
 			__carddeck_drawhand();
 			__main_showhand();
 			return "";
@@ -559,7 +559,7 @@ namespace Dbasic
 			 try {
 			var__main_a = ((int)MessageBox.Show("You do not have anything this time. Better luck next time. Would you like to play again?", "No Score", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString();
 			if (LCompareEqual(var__main_a,"6")) {
-			__videopoker_redeal.Visible= bool.Parse("true".ToLower());
+			__videopoker_redeal.Visible= true;
 			__carddeck_cleardeck();
 			__carddeck_drawhand();
 			__main_showhand();
@@ -700,15 +700,15 @@ namespace Dbasic
 		private string __carddeck_cleardeck() {
 		string var__carddeck_a;
 			 try {
-			var__carddeck_flush= bool.Parse("false");
-			var__carddeck_pair= bool.Parse("false");
-			var__carddeck_pair2= bool.Parse("false");
-			var__carddeck_threeofkind= bool.Parse("false");
-			var__carddeck_fourofkind= bool.Parse("false");
-			var__carddeck_strait= bool.Parse("false");
-			var__carddeck_fullhouse= bool.Parse("false");
-			var__carddeck_straitflush= bool.Parse("false");
-			var__carddeck_royal= bool.Parse("false");
+			var__carddeck_flush= false;
+			var__carddeck_pair= false;
+			var__carddeck_pair2= false;
+			var__carddeck_threeofkind= false;
+			var__carddeck_fourofkind= false;
+			var__carddeck_strait= false;
+			var__carddeck_fullhouse= false;
+			var__carddeck_straitflush= false;
+			var__carddeck_royal= false;
 			var__carddeck_call= 0;
 			__carddeck_card.Clear();
 			__carddeck_suit.Clear();
@@ -819,7 +819,7 @@ namespace Dbasic
 		}
 		;
 			if (LCompareEqual(var__carddeck_b,"5")) {
-			var__carddeck_flush= bool.Parse("true");
+			var__carddeck_flush= true;
 			if (this.var__main_test.ToLower()== "true") {MessageBox.Show("flush", "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);}
 			};
 			return "";
@@ -861,19 +861,19 @@ namespace Dbasic
 		;
 			if (LCompareEqual(var__carddeck_c,"2")) {
 			if (var__carddeck_pair.ToString().ToLower()== "true") {
-			var__carddeck_pair2= bool.Parse("true");
+			var__carddeck_pair2= true;
 			if (this.var__main_test.ToLower()== "true") {MessageBox.Show("2 pairs", "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);}
 			} else {
-			var__carddeck_pair= bool.Parse("true");
+			var__carddeck_pair= true;
 			if (this.var__main_test.ToLower()== "true") {MessageBox.Show("pair", "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);}
 			};
 			};
 			if (LCompareEqual(var__carddeck_c,"3")) {
-			var__carddeck_threeofkind= bool.Parse("true");
+			var__carddeck_threeofkind= true;
 			if (this.var__main_test.ToLower()== "true") {MessageBox.Show("three of a kind", "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);}
 			};
 			if (LCompareEqual(var__carddeck_c,"4")) {
-			var__carddeck_fourofkind= bool.Parse("true");
+			var__carddeck_fourofkind= true;
 			if (this.var__main_test.ToLower()== "true") {MessageBox.Show("four of a kind", "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);}
 			};
 			var__carddeck_c= "0";
@@ -883,9 +883,9 @@ namespace Dbasic
 		;
 			__carddeck_multi.Clear();
 			if (this.var__carddeck_threeofkind.ToString().ToLower()== "true" && this.var__carddeck_pair.ToString().ToLower()== "true") {
-			var__carddeck_fullhouse= bool.Parse("true");
-			var__carddeck_pair= bool.Parse("false");
-			var__carddeck_threeofkind= bool.Parse("false");
+			var__carddeck_fullhouse= true;
+			var__carddeck_pair= false;
+			var__carddeck_threeofkind= false;
 			if (var__main_test.ToLower()== "true") {MessageBox.Show("Full house", "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);}
 			};
 			return "";
@@ -940,7 +940,7 @@ namespace Dbasic
 		}
 		;
 			if (LCompareEqual(var__carddeck_a,"5")) {
-			var__carddeck_royal= bool.Parse("true");
+			var__carddeck_royal= true;
 			if (this.var__main_test.ToLower()== "true") {MessageBox.Show("royal flush", "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);}
 			};
 			return "";
@@ -1021,7 +1021,7 @@ namespace Dbasic
 		;
 			if (LCompareEqual(var__carddeck_b,"4")) {
 			if (this.var__main_test.ToLower()== "true") {MessageBox.Show("strait", "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);}
-			var__carddeck_strait= bool.Parse("true");
+			var__carddeck_strait= true;
 			};
 			return "";
 			}
@@ -1130,9 +1130,9 @@ namespace Dbasic
 			 try {
 			if (this.var__main_test.ToLower()== "true") {MessageBox.Show("checkStraitFlush", "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);}
 			if (this.var__carddeck_flush.ToString().ToLower()== "true" && this.var__carddeck_strait.ToString().ToLower()== "true") {
-			var__carddeck_straitflush= bool.Parse("true");
-			var__carddeck_flush= bool.Parse("false");
-			var__carddeck_strait= bool.Parse("false");
+			var__carddeck_straitflush= true;
+			var__carddeck_flush= false;
+			var__carddeck_strait= false;
 			};
 			return "";
 			}
@@ -1259,15 +1259,15 @@ namespace Dbasic
 			var__main_card = "0";
 			var__main_hold = new string[5];
 			var__carddeck_call= 0;
-			var__carddeck_flush= bool.Parse("false");
-			var__carddeck_pair= bool.Parse("false");
-			var__carddeck_pair2= bool.Parse("false");
-			var__carddeck_threeofkind= bool.Parse("false");
-			var__carddeck_fourofkind= bool.Parse("false");
-			var__carddeck_strait= bool.Parse("false");
-			var__carddeck_fullhouse= bool.Parse("false");
-			var__carddeck_royal= bool.Parse("false");
-			var__carddeck_straitflush= bool.Parse("false");
+			var__carddeck_flush= false;
+			var__carddeck_pair= false;
+			var__carddeck_pair2= false;
+			var__carddeck_threeofkind= false;
+			var__carddeck_fourofkind= false;
+			var__carddeck_strait= false;
+			var__carddeck_fullhouse= false;
+			var__carddeck_royal= false;
+			var__carddeck_straitflush= false;
 			return ""; }
 		#endregion
 		
