@@ -616,7 +616,7 @@ namespace Dbasic
 			var__carddeck_b= "0";
 		int __for5 = (var__carddeck_b=="")?0:int.Parse(var__carddeck_b);
 		while (__for5 <= (51)) {
-		if ((!LCompareEqual(var__carddeck_a,"1") && !(((var__carddeck_a=="")?0:int.Parse(var__carddeck_a)) > 10)).ToString().ToLower()== "true") {__carddeck_card.Add(
+		if (!LCompareEqual(var__carddeck_a,"1") && !(((var__carddeck_a=="")?0:int.Parse(var__carddeck_a)) > 10)) {__carddeck_card.Add(
 		var__carddeck_a);}
 		;
 		if (LCompareEqual(var__carddeck_a,"1")) {
@@ -752,7 +752,7 @@ namespace Dbasic
 			__main_showhand();
 			var__carddeck_call= 1;
 			if (this.var__main_test.ToLower()== "true") {MessageBox.Show(this.var__carddeck_call.ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);}
-			if (((System.Collections.ArrayList)htControls["__main_hcard"]).Count.ToString()== "5") return "";
+			if (((System.Collections.ArrayList)htControls["__main_hcard"]).Count == 5) return "";
 			return "";
 			}
 			catch (Exception ex) {
@@ -786,7 +786,7 @@ namespace Dbasic
 			__carddeck_checkroyal();
 			__carddeck_checkstrait();
 			__carddeck_checkstraitflush();
-			if (LCompareEqual(var__carddeck_flush.ToString().ToLower(),"false") && LCompareEqual(var__carddeck_pair.ToString().ToLower(),"false") && LCompareEqual(var__carddeck_threeofkind.ToString().ToLower(),"false") && LCompareEqual(var__carddeck_fourofkind.ToString().ToLower(),"false") && LCompareEqual(var__carddeck_pair2.ToString().ToLower(),"false") && LCompareEqual(var__carddeck_royal.ToString().ToLower(),"false") && LCompareEqual(var__carddeck_strait.ToString().ToLower(),"false") && LCompareEqual(var__carddeck_straitflush.ToString().ToLower(),"false") && LCompareEqual(var__carddeck_fullhouse.ToString().ToLower(),"false")) {
+			if (!var__carddeck_flush && !var__carddeck_pair && !var__carddeck_threeofkind && !var__carddeck_fourofkind && !var__carddeck_pair2 && !var__carddeck_royal && !var__carddeck_strait && !var__carddeck_straitflush && !var__carddeck_fullhouse) {
 			__main_noscore();
 			return "";
 			};
@@ -860,7 +860,7 @@ namespace Dbasic
 		}
 		;
 			if (LCompareEqual(var__carddeck_c,"2")) {
-			if (var__carddeck_pair.ToString().ToLower()== "true") {
+			if (var__carddeck_pair) {
 			var__carddeck_pair2= true;
 			if (this.var__main_test.ToLower()== "true") {MessageBox.Show("2 pairs", "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);}
 			} else {
@@ -882,7 +882,7 @@ namespace Dbasic
 		}
 		;
 			__carddeck_multi.Clear();
-			if (this.var__carddeck_threeofkind.ToString().ToLower()== "true" && this.var__carddeck_pair.ToString().ToLower()== "true") {
+			if (this.var__carddeck_threeofkind && this.var__carddeck_pair) {
 			var__carddeck_fullhouse= true;
 			var__carddeck_pair= false;
 			var__carddeck_threeofkind= false;
@@ -904,7 +904,7 @@ namespace Dbasic
 		string var__carddeck_d;
 			 try {
 			 if (this.var__main_test.ToLower()== "true") {MessageBox.Show("checkRoyal", "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);}
-			if ((this.var__carddeck_flush.ToString().ToLower()== "true"==false).ToString().ToLower()== "true") return "";
+			if (!this.var__carddeck_flush) return "";
 			var__carddeck_a= "0";
 			var__carddeck_b= "";
 			var__carddeck_c= "0";
@@ -1002,7 +1002,7 @@ namespace Dbasic
 		;
 			__carddeck_strait.Sort(Other.GetComparar(2));
 			// with a King, the Ace also ranks high (10 to Ace); a royal flush scores as itself, not as a straight flush
-			if (LCompareEqual(__carddeck_strait[0].ToString(),"1") && LCompareEqual(__carddeck_strait[4].ToString(),"13") && LCompareEqual(var__carddeck_royal.ToString().ToLower(),"false")) {
+			if (LCompareEqual(__carddeck_strait[0].ToString(),"1") && LCompareEqual(__carddeck_strait[4].ToString(),"13") && !var__carddeck_royal) {
 			__carddeck_strait.RemoveAt(0);
 			__carddeck_strait.Add( "14");
 			};
@@ -1054,63 +1054,63 @@ namespace Dbasic
 		// __carddeck.addscore
 		private string __carddeck_addscore() {
 			 try {
-			if ((this.var__carddeck_pair2.ToString().ToLower()== "true"==false).ToString().ToLower()== "true" && this.var__carddeck_pair.ToString().ToLower()== "true") {
+			if (!this.var__carddeck_pair2 && this.var__carddeck_pair) {
 			var__main_score= (((var__main_score=="")?0:double.Parse(var__main_score)) + (10)).ToString();
 			__carddeck_playsound("1");
 			var__main_handwin= "a pair";
 			__main_scoreit("10");
 			return "";
 			};
-			if (this.var__carddeck_pair.ToString().ToLower()== "true" && this.var__carddeck_pair2.ToString().ToLower()== "true") {
+			if (this.var__carddeck_pair && this.var__carddeck_pair2) {
 			var__main_score= (((var__main_score=="")?0:double.Parse(var__main_score)) + (25)).ToString();
 			__carddeck_playsound("1");
 			var__main_handwin= "two pair";
 			__main_scoreit("25");
 			return "";
 			};
-			if (this.var__carddeck_threeofkind.ToString().ToLower()== "true") {
+			if (this.var__carddeck_threeofkind) {
 			var__main_score= (((var__main_score=="")?0:double.Parse(var__main_score)) + (40)).ToString();
 			__carddeck_playsound("1");
 			var__main_handwin= "three of a kind";
 			__main_scoreit("40");
 			return "";
 			};
-			if (this.var__carddeck_strait.ToString().ToLower()== "true") {
+			if (this.var__carddeck_strait) {
 			var__main_score= (((var__main_score=="")?0:double.Parse(var__main_score)) + (100)).ToString();
 			__carddeck_playsound("2");
 			var__main_handwin= "a strait";
 			__main_scoreit("100");
 			return "";
 			};
-			if ((this.var__carddeck_royal.ToString().ToLower()== "true"==false).ToString().ToLower()== "true" && this.var__carddeck_flush.ToString().ToLower()== "true") {
+			if (!this.var__carddeck_royal && this.var__carddeck_flush) {
 			var__main_score= (((var__main_score=="")?0:double.Parse(var__main_score)) + (150)).ToString();
 			__carddeck_playsound("2");
 			var__main_handwin= "a flush";
 			__main_scoreit("150");
 			return "";
 			};
-			if (this.var__carddeck_fullhouse.ToString().ToLower()== "true") {
+			if (this.var__carddeck_fullhouse) {
 			var__main_score= (((var__main_score=="")?0:double.Parse(var__main_score)) + (300)).ToString();
 			__carddeck_playsound("3");
 			var__main_handwin= "a full house";
 			__main_scoreit("300");
 			return "";
 			};
-			if (this.var__carddeck_straitflush.ToString().ToLower()== "true") {
+			if (this.var__carddeck_straitflush) {
 			var__main_score= (((var__main_score=="")?0:double.Parse(var__main_score)) + (450)).ToString();
 			__carddeck_playsound("3");
 			var__main_handwin= "a strait flush";
 			__main_scoreit("450");
 			return "";
 			};
-			if (this.var__carddeck_fourofkind.ToString().ToLower()== "true") {
+			if (this.var__carddeck_fourofkind) {
 			var__main_score= (((var__main_score=="")?0:double.Parse(var__main_score)) + (500)).ToString();
 			__carddeck_playsound("4");
 			var__main_handwin= "four of a kind";
 			__main_scoreit("500");
 			return "";
 			};
-			if (this.var__carddeck_royal.ToString().ToLower()== "true") {
+			if (this.var__carddeck_royal) {
 			var__main_score= (((var__main_score=="")?0:double.Parse(var__main_score)) + (1000)).ToString();
 			__carddeck_playsound("4");
 			var__main_handwin= "a royal flush";
@@ -1129,7 +1129,7 @@ namespace Dbasic
 		private string __carddeck_checkstraitflush() {
 			 try {
 			if (this.var__main_test.ToLower()== "true") {MessageBox.Show("checkStraitFlush", "", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);}
-			if (this.var__carddeck_flush.ToString().ToLower()== "true" && this.var__carddeck_strait.ToString().ToLower()== "true") {
+			if (this.var__carddeck_flush && this.var__carddeck_strait) {
 			var__carddeck_straitflush= true;
 			var__carddeck_flush= false;
 			var__carddeck_strait= false;
