@@ -27,7 +27,7 @@ namespace Dbasic
 		}
 		
 		// The order of ArrayList.Sort: 2 sorts as numbers; else null, the default order of text.
-		public IComparer GetComparar(int type)
+		public IComparer GetComparer(int type)
 		{
 			if (type == 2)
 				return b4p.numbersCompare;

@@ -965,7 +965,7 @@ namespace Dbasic
 		var__carddeck_a=__for16.ToString();
 		}
 		;
-			__carddeck_random.Sort(Other.GetComparar(2));
+			__carddeck_random.Sort(Other.GetComparer(2));
 			return "";
 			}
 			catch (Exception ex) {
@@ -1000,7 +1000,7 @@ namespace Dbasic
 		var__carddeck_a=__for17.ToString();
 		}
 		;
-			__carddeck_strait.Sort(Other.GetComparar(2));
+			__carddeck_strait.Sort(Other.GetComparer(2));
 			// with a King, the Ace also ranks high (10 to Ace); a royal flush scores as itself, not as a straight flush
 			if (LCompareEqual(__carddeck_strait[0].ToString(),"1") && LCompareEqual(__carddeck_strait[4].ToString(),"13") && !var__carddeck_royal) {
 			__carddeck_strait.RemoveAt(0);
